@@ -1,0 +1,11 @@
+using Daldevel.RemoteDesktopManager.AvaloniaUI.Interfaces;
+
+namespace Daldevel.RemoteDesktopManager.AvaloniaUI;
+
+public class AvaloniaApp : Avalonia.Application
+{
+}
+
+public class AvaloniaViewPresenter : IViewPresenter
+{
+}

@@ -1,0 +1,5 @@
+namespace Daldevel.RemoteDesktopManager.AvaloniaUI.Interfaces;
+
+public interface IViewPresenter
+{
+}

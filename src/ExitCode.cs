@@ -1,0 +1,7 @@
+namespace Daldevel.RemoteDesktopManager;
+
+public enum ExitCode
+{
+    Success = 0,
+    Error = 1
+}

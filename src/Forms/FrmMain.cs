@@ -1,0 +1,6 @@
+namespace Daldevel.RemoteDesktopManager.Forms;
+
+public class FrmMain : Form
+{
+    public FrmMain() => Text = "Program";
+}
