@@ -28,7 +28,7 @@ public static class InstanceManager
 
     public static void ReleaseSingleInstanceLock() => listener?.Stop();
 
-    // Each later copy's connection brings the main window to the front.
+    // Each later copy's connection brings the main window to the front, until listening stops.
     private static async void Listen()
     {
         try
