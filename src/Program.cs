@@ -179,7 +179,7 @@ internal static class Program
 
                 break;
             case DpiAwareness.PerMonitor:
-                Application.SetHighDpiMode(HighDpiMode.DpiUnaware);
+                Application.SetHighDpiMode(HighDpiMode.PerMonitor);
                 break;
             case DpiAwareness.PerMonitorV2:
                 // Only PerMonitorV2 sets this flag, before the mode itself is applied.

@@ -3,8 +3,8 @@ namespace System.Windows.Forms;
 
 public enum HighDpiMode
 {
-    DpiUnaware,
     SystemAware,
+    PerMonitor,
     PerMonitorV2
 }
 
