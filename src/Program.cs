@@ -122,7 +122,7 @@ internal static class Program
 
             ApplicationManager.InitializePhaseTwo(args);
 
-            using (var sw = DebugStopwatchManager.Create("Avalonia.Initialize"))
+            using (DebugStopwatchManager.Create("Avalonia.Initialize"))
             {
                 // Avalonia is set up without starting its own loop; the Windows Forms loop below
                 // runs the main window instead.
