@@ -86,7 +86,7 @@ internal static class Program
                 Environment.Exit((int)ExitCode.Success);
             }
 
-            ApplyDpiAwarness();
+            ApplyDpiAwareness();
 
             PreLoadDevExpressComponents();
 
@@ -164,10 +164,10 @@ internal static class Program
         }
     }
 
-    private static void ApplyDpiAwarness()
+    private static void ApplyDpiAwareness()
     {
         // Values without a matching case leave the DPI mode unset.
-        switch (OptionManager.DpiAwarness)
+        switch (OptionManager.DpiAwareness)
         {
             case DpiAwareness.Default:
                 Application.SetHighDpiMode(HighDpiMode.SystemAware);

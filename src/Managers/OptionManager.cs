@@ -10,7 +10,7 @@ public static class OptionManager
     // Read once; defaults when there is no Options.xml.
     public static Options Options => options ??= Load(Path.Combine(ProfileManager.Folder, "Options.xml"));
 
-    public static DpiAwareness DpiAwarness => Options.DpiAwareness;
+    public static DpiAwareness DpiAwareness => Options.DpiAwareness;
 
     private static Options Load(string path)
     {
