@@ -150,7 +150,7 @@ internal static class Program
             // The error dialog appears only when logging the exception fails.
             if (!LogManager.LogError(ex))
             {
-                FrmErrorMessage.ShowErrorMessage(EngineCurrencyManager.CurrentUIEngine, ex, FrmErrorMessage.DefaultTitle);
+                FrmErrorMessage.ShowErrorMessage(UIEngineManager.CurrentUIEngine, ex, FrmErrorMessage.DefaultTitle);
             }
 
             return (int)ExitCode.Error;

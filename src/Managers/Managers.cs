@@ -14,7 +14,7 @@ public static class ProfileManager
         Folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Daldevel", "RemoteDesktopManager");
 }
 
-public static class EngineCurrencyManager
+public static class UIEngineManager
 {
     public const UIEngine CurrentUIEngine = UIEngine.WinForms;
 }
