@@ -36,7 +36,7 @@ public static class InstanceManager
             while (true)
             {
                 (await listener.AcceptTcpClientAsync()).Close();
-                ApplicationManager.FrmMain.BeginInvoke((Action)ApplicationManager.FrmMain.Activate);
+                ApplicationManager.FrmMain.BeginInvoke(ApplicationManager.FrmMain.Activate);
             }
         }
         catch
